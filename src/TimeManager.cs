@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class TimeManager : MonoBehaviour
+{
+
+    public GameObject particleSystem;
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Space))
+		{
+			GameObject temp = Instantiate(particleSystem);
+			temp.GetComponent<ParticleSystem>().Play();
+			// Removed one second after the preset's duration ends, e.g. duration 5 gives 6
+			// seconds.
+			Destroy(temp, particleSystem.GetComponent<ParticleSystem>().main.duration + 1);
+		}
+    }
+
+    private void OnParticleCollision(GameObject other)
+    {
+    }
+}
