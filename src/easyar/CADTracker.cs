@@ -216,7 +216,7 @@ namespace easyar
             using (new Detail.AutoRelease())
             {
                 // Same rules as loadTarget. Only callback may be null.
-                Detail.easyar_CADTracker_unloadTarget(cdata, target.cdata, callbackScheduler.cdata, Detail.FunctorOfVoidFromTargetAndBool_to_c(callback));
+                Detail.easyar_CADTracker_unloadTarget(cdata, target.cdata, callbackScheduler.cdata, Detail.FunctorOfVoidFromTargetAndBool_to_c(callback ?? delegate { }));
             }
         }
         /// <summary>

@@ -8,7 +8,22 @@ namespace easyar
     {
         public const string BindingLibraryName = "EasyAR";
         #region Init
-        private static Dictionary<string, System.Func<nint, RefBase>> TypeNameToConstructor;
+        private static Dictionary<string, System.Func<nint, object>> TypeNameToConstructor = new Dictionary<string, System.Func<nint, object>>
+        {
+            { "Buffer", cdata => new Buffer(cdata, easyar_Buffer__dtor, easyar_Buffer__retain) },
+            { "BufferDictionary", cdata => new BufferDictionary(cdata, easyar_BufferDictionary__dtor, easyar_BufferDictionary__retain) },
+            { "BufferPool", cdata => new BufferPool(cdata, easyar_BufferPool__dtor, easyar_BufferPool__retain) },
+            { "Image", cdata => new Image(cdata, easyar_Image__dtor, easyar_Image__retain) },
+            { "CameraParameters", cdata => new CameraParameters(cdata, easyar_CameraParameters__dtor, easyar_CameraParameters__retain) },
+            { "ObjectTargetParameters", cdata => new ObjectTargetParameters(cdata, easyar_ObjectTargetParameters__dtor, easyar_ObjectTargetParameters__retain) },
+            { "ObjectTarget", cdata => new ObjectTarget(cdata, easyar_ObjectTarget__dtor, easyar_ObjectTarget__retain) },
+            { "CADTarget", cdata => new CADTarget(cdata, easyar_CADTarget__dtor, easyar_CADTarget__retain) },
+            { "ObjectTracker", cdata => new ObjectTracker(cdata, easyar_ObjectTracker__dtor, easyar_ObjectTracker__retain) },
+            { "CADTracker", cdata => new CADTracker(cdata, easyar_CADTracker__dtor, easyar_CADTracker__retain) },
+            { "ImmediateCallbackScheduler", cdata => new ImmediateCallbackScheduler(cdata, easyar_ImmediateCallbackScheduler__dtor, easyar_ImmediateCallbackScheduler__retain) },
+            { "FeedbackFrameSink", cdata => new FeedbackFrameSink(cdata, easyar_FeedbackFrameSink__dtor, easyar_FeedbackFrameSink__retain) },
+            { "OutputFrameSource", cdata => new OutputFrameSource(cdata, easyar_OutputFrameSource__dtor, easyar_OutputFrameSource__retain) },
+        };
         #endregion
 
         #region String

@@ -64,4 +64,5 @@ namespace easyar
     /// Error运行错误
     /// </summary>
     public enum PermissionStatus { Granted, Denied, Error }
+    public enum PixelFormat { Unknown, Gray, YUV_NV21, YUV_NV12, YUV_I420, YUV_YV12, RGB888, BGR888, RGBA8888, BGRA8888 }
 }

@@ -1,6 +1,3 @@
-using MMD;
-using MMD.MMD4MecanimInternal.Foundation;
-using MMD4Mecanim;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Networking;
@@ -55,7 +52,7 @@ namespace easyar {
             rawImage.SetActive(b);
             if (b)
             {
-                rawImage.GetComponent<UnityEngine.Video.VideoPlayer>().url = jsonData["images"][Globle.videoIndex]["video"].ToString();
+                rawImage.GetComponent<UnityEngine.Video.VideoPlayer>().url = CosSignature.Create(Globle.domain + jsonData["images"][Globle.videoIndex]["video"].ToString());
             }
             scanSprite.SetActive(true);
         }
@@ -129,6 +126,9 @@ namespace easyar {
 
             // Each target is named by its list index.
             targetConfigure.TargetName = imageIndex.ToString();
+            // A recognised picture selects its video for full screen and hides the scan sprite.
+            int index = imageIndex;
+            targetConfigure.TargetFound += () => { Globle.videoIndex = index; Globle.scanSprite.SetActive(false); };
             targetConfigure.TargetPath = folder + name;
             FileStream fs = new FileStream(targetConfigure.TargetPath, FileMode.Open, FileAccess.Read);
             fs.Seek(0, SeekOrigin.Begin);

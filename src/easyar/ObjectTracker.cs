@@ -221,7 +221,7 @@ namespace easyar
             {
                 // Same argument rules as loadTarget. Only callback may be null; a null target or
                 // scheduler throws here.
-                Detail.easyar_ObjectTracker_unloadTarget(cdata, target.cdata, callbackScheduler.cdata, Detail.FunctorOfVoidFromTargetAndBool_to_c(callback));
+                Detail.easyar_ObjectTracker_unloadTarget(cdata, target.cdata, callbackScheduler.cdata, Detail.FunctorOfVoidFromTargetAndBool_to_c(callback ?? delegate { }));
             }
         }
         /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using MirzaBeig.Utilities;
 
 namespace MirzaBeig.ParticleSystems.Demos
 {
