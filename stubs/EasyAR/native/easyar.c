@@ -571,7 +571,8 @@ static void target_bounding_box(Target *t, bool gl, List **Return)
 
 /* ---- OBJ files: "v x y z" lines give vertices, "o name" lines start objects ---- */
 
-/* Parses OBJ text into one target (all) or, with list, one per object (named by it, or by def_name). */
+/* Parses OBJ text into one target (all) or, with list, one per object: named by its `o` line (vertices
+ * before the first one belong to it), or by def_name when the text has none. */
 static Target *parse_obj(const char *type, const char *text, size_t len, const char *def_name, const String *name, const String *uid, const String *meta, float scale, List *list)
 {
     String def = { (char *)def_name, strlen(def_name) };
@@ -593,7 +594,7 @@ static Target *parse_obj(const char *type, const char *text, size_t len, const c
         } else if (list && s[0] == 'o' && (s[1] == ' ' || s[1] == '\t')) {
             String oname = { s + 2 + strspn(s + 2, " \t"), 0 };
             oname.n = strlen(oname.b);
-            if (named || cur->n) {
+            if (named) {
                 list->items = realloc(list->items, (size_t)(list->n + 2) * sizeof *list->items);
                 list->items[list->n++] = cur;
                 cur = target_new(type, &oname, NULL, NULL, 1);
