@@ -17,12 +17,17 @@ public static class CosSignature
     {
         long start = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         string keyTime = start + ";" + (start + ValidSeconds);
-        string signKey = Hex(new HMACSHA1(Encoding.UTF8.GetBytes(SecretKey)).ComputeHash(Encoding.UTF8.GetBytes(keyTime)));
+        string signKey = HmacHex(SecretKey, keyTime);
         string httpString = "get\n" + new Uri(url).AbsolutePath + "\n\n\n";
         string stringToSign = "sha1\n" + keyTime + "\n" + Hex(SHA1.HashData(Encoding.UTF8.GetBytes(httpString))) + "\n";
-        string signature = Hex(new HMACSHA1(Encoding.UTF8.GetBytes(signKey)).ComputeHash(Encoding.UTF8.GetBytes(stringToSign)));
+        string signature = HmacHex(signKey, stringToSign);
         return url + "?q-sign-algorithm=sha1&q-ak=" + SecretId + "&q-sign-time=" + keyTime + "&q-key-time=" + keyTime
             + "&q-header-list=&q-url-param-list=&q-signature=" + signature;
+    }
+
+    static string HmacHex(string key, string text)
+    {
+        return Hex(HMACSHA1.HashData(Encoding.UTF8.GetBytes(key), Encoding.UTF8.GetBytes(text)));
     }
 
     static string Hex(byte[] bytes)

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Globalization;
-using System.Linq;
 using System.Text;
 using System.Threading;
 using easyar;
@@ -52,7 +51,7 @@ namespace Player
                 switch (words[0])
                 {
                     case "click":
-                        var button = Host.SceneObjects.FirstOrDefault(o => o.name == words[1] && o.activeInHierarchy)?.GetComponent<Button>();
+                        var button = GameObject.Find(words[1])?.GetComponent<Button>();
                         if (button == null) { Console.WriteLine("no active button " + words[1]); } else { button.onClick.Invoke(); }
                         break;
                     case "key":

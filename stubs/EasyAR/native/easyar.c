@@ -176,6 +176,12 @@ static List *list_copy(const List *s)
     return l;
 }
 
+static void list_push(List *l, void *item)
+{
+    l->items = realloc(l->items, (size_t)(l->n + 2) * sizeof *l->items);
+    l->items[l->n++] = item;
+}
+
 static void list_free(List *l)
 {
     for (int i = 0; !l->vec && i < l->n; ++i) { release(l->items[i]); }
@@ -595,8 +601,7 @@ static Target *parse_obj(const char *type, const char *text, size_t len, const c
             String oname = { s + 2 + strspn(s + 2, " \t"), 0 };
             oname.n = strlen(oname.b);
             if (named) {
-                list->items = realloc(list->items, (size_t)(list->n + 2) * sizeof *list->items);
-                list->items[list->n++] = cur;
+                list_push(list, cur);
                 cur = target_new(type, &oname, NULL, NULL, 1);
             } else {
                 str_set(&cur->name, &oname);
@@ -605,10 +610,7 @@ static Target *parse_obj(const char *type, const char *text, size_t len, const c
         }
         p = eol < end && *eol ? eol + 1 : eol;
     }
-    if (list) {
-        list->items = realloc(list->items, (size_t)(list->n + 2) * sizeof *list->items);
-        list->items[list->n++] = cur;
-    }
+    if (list) { list_push(list, cur); }
     return cur;
 }
 
@@ -744,16 +746,15 @@ void easyar_ImmediateCallbackScheduler_getDefault(Obj **Return) { *Return = reta
 typedef struct {
     Obj h;
     bool closed, started;
-    int n, simultaneous;
-    Target **targets;
+    int simultaneous;
+    List *targets;
     Obj *sink, *source;
 } Tracker;
 
 static void tracker_destroy(Obj *o)
 {
     Tracker *t = (Tracker *)o;
-    for (int i = 0; i < t->n; ++i) { release(t->targets[i]); }
-    free(t->targets);
+    list_free(t->targets);
     release(t->sink);
     release(t->source);
 }
@@ -762,6 +763,7 @@ static Tracker *tracker_new(const char *type)
 {
     Tracker *t = obj_new(sizeof(Tracker), type, tracker_destroy);
     t->simultaneous = 1;
+    t->targets = list_new(0, false);
     t->sink = obj_new(sizeof(Obj), "FeedbackFrameSink", NULL);
     t->source = obj_new(sizeof(Obj), "OutputFrameSource", NULL);
     return t;
@@ -769,31 +771,22 @@ static Tracker *tracker_new(const char *type)
 
 static void tracker_load(Tracker *t, Target *target, FunctorOfVoidFromTargetAndBool callback)
 {
-    if (!t->closed) {
-        t->targets = realloc(t->targets, (size_t)(t->n + 1) * sizeof *t->targets);
-        t->targets[t->n++] = retain(target);
-    }
+    if (!t->closed) { list_push(t->targets, retain(target)); }
     answer(callback, target, !t->closed);
 }
 
 static void tracker_unload(Tracker *t, Target *target, FunctorOfVoidFromTargetAndBool callback)
 {
+    List *l = t->targets;
     int i = 0;
-    while (i < t->n && t->targets[i] != target) { ++i; }
-    bool found = !t->closed && i < t->n;
+    while (i < l->n && l->items[i] != target) { ++i; }
+    bool found = !t->closed && i < l->n;
     if (found) {
-        --t->n;
-        memmove(t->targets + i, t->targets + i + 1, (size_t)(t->n - i) * sizeof *t->targets);
+        --l->n;
+        memmove(l->items + i, l->items + i + 1, (size_t)(l->n - i) * sizeof *l->items);
     }
     answer(callback, target, found);
     if (found) { release(target); }
-}
-
-static List *tracker_targets(Tracker *t)
-{
-    List *l = list_new(t->n, false);
-    for (int i = 0; i < t->n; ++i) { l->items[i] = retain(t->targets[i]); }
-    return l;
 }
 
 #define TRACKER(X) \
@@ -808,7 +801,7 @@ static List *tracker_targets(Tracker *t)
     { tracker_load(This, target, callback); } \
     void easyar_##X##_unloadTarget(Tracker *This, Target *target, Obj *callbackScheduler, FunctorOfVoidFromTargetAndBool callback) \
     { tracker_unload(This, target, callback); } \
-    void easyar_##X##_targets(Tracker *This, List **Return) { *Return = tracker_targets(This); }
+    void easyar_##X##_targets(Tracker *This, List **Return) { *Return = list_copy(This->targets); }
 
 TRACKER(ObjectTracker)
 TRACKER(CADTracker)
