@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Awake and Start both move the scrollbar to the top. GetComponentInChildren sees active objects only, so Start
-/// resets it before it hides the page.
+/// Awake and Start both move the scrollbar to the top. Start hides the page first, so its lookup includes inactive
+/// objects.
 /// </summary>
 public class PageController : MonoBehaviour
 {
@@ -13,11 +13,11 @@ public class PageController : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        //스크롤 바를 맨 처음으로 올리기
-        GetComponentInChildren<Scrollbar>().value = 1;
-
         //활성화 유무
         page.SetActive(false);
+
+        //스크롤 바를 맨 처음으로 올리기
+        GetComponentInChildren<Scrollbar>(true).value = 1;
 
         //대화창 닫기
         closeButton.GetComponent<Button>().onClick.AddListener(PageClose);

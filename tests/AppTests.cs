@@ -32,7 +32,7 @@ namespace Tests
         {
             Host.Reset();
             bucket = Path.Combine(root, "bucket");
-            cache = Path.Combine(root, "cache") + "/";
+            cache = Path.Combine(root, "cache");
             Directory.CreateDirectory(Path.Combine(bucket, "images"));
             Directory.CreateDirectory(cache);
             foreach (var file in new[] { "targets.json", "images/a.png", "images/b.jpg" })
@@ -110,7 +110,7 @@ namespace Tests
                 Assert.Same(Named("ImageTracker").GetComponent<ImageTrackerBehaviour>(), controller.ImageTracker);
                 Assert.Equal(PathType.Absolute, controller.Type);
                 Assert.Equal(i.ToString(), controller.TargetName);
-                Assert.Equal(cache + expected[i].Item1 + "." + expected[i].Item2, controller.TargetPath);
+                Assert.Equal(Path.Combine(cache, expected[i].Item1 + "." + expected[i].Item2), controller.TargetPath);
                 Assert.True(File.Exists(controller.TargetPath));
                 var quad = targets.GetChild(i).Find("Quad");
                 Assert.Equal(expected[i].Item3, quad.localScale.y, 3);
@@ -237,6 +237,19 @@ namespace Tests
         }
 
         [Fact]
+        public void PictureMissingFromBucketIsSkippedAndStartIsWired()
+        {
+            File.Delete(Path.Combine(bucket, "images", "a.png"));
+            Load();
+
+            var targets = Named("ImageTarget").transform;
+            Assert.Equal(1, targets.childCount);
+            Assert.Equal("1", targets.GetChild(0).GetComponent<ImageTargetController>().TargetName);
+            Game.startButton.onClick.Invoke();
+            Assert.False(Game.bgImage.activeSelf);
+        }
+
+        [Fact]
         public void EmptyListWiresStartButtonAtOnce()
         {
             File.WriteAllText(Path.Combine(bucket, "targets.json"), "{\"images\":[]}");
@@ -251,7 +264,7 @@ namespace Tests
         public void CachedPictureIsNotDownloadedAgain()
         {
             // a.png in the cache holds the 40x80 picture: its shape, not the bucket's 64x48, sizes the quad.
-            File.Copy(Path.Combine(bucket, "images", "b.jpg"), cache + "a.png");
+            File.Copy(Path.Combine(bucket, "images", "b.jpg"), Path.Combine(cache, "a.png"));
             Load();
 
             Assert.Equal(2f, Named("ImageTarget").transform.GetChild(0).Find("Quad").localScale.y, 3);

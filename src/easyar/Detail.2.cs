@@ -143,7 +143,7 @@ namespace easyar
             try
             {
                 var __ptr0__ = Marshal.UnsafeAddrOfPinnedArrayElement(__array__, 0);
-                var begin = __ptr0__; var end = new IntPtr(__ptr0__.ToInt64() + IntPtr.Size * __array__.Length);
+                var begin = __ptr0__; var end = new IntPtr(__ptr0__.ToInt64() + Marshal.SizeOf(typeof(Vec3F)) * __array__.Length);
                 IntPtr/*std::vector<easyar::Vec3F>*/ __ptr__ = IntPtr.Zero;
                 easyar_ListOfVec3F__ctor(begin, end, out __ptr__);
                 return ar.Add(__ptr__, easyar_ListOfVec3F__dtor);
@@ -206,7 +206,7 @@ namespace easyar
             try
             {
                 var __ptr0__ = Marshal.UnsafeAddrOfPinnedArrayElement(__array__, 0);
-                var begin = __ptr0__; var end = new IntPtr(__ptr0__.ToInt64() + IntPtr.Size * __array__.Length);
+                var begin = __ptr0__; var end = new IntPtr(__ptr0__.ToInt64() + Marshal.SizeOf(typeof(OptionalOfFrameFilterResult)) * __array__.Length);
                 IntPtr/*std::vector<easyar::Optional<easyar::FrameFilterResult>>*/ __ptr__ = IntPtr.Zero;
                 easyar_ListOfOptionalOfFrameFilterResult__ctor(begin, end, out __ptr__);
                 return ar.Add(__ptr__, easyar_ListOfOptionalOfFrameFilterResult__dtor);
@@ -406,7 +406,7 @@ namespace easyar
             try
             {
                 var __ptr0__ = Marshal.UnsafeAddrOfPinnedArrayElement(__array__, 0);
-                var begin = __ptr0__; var end = new IntPtr(__ptr0__.ToInt64() + IntPtr.Size * __array__.Length);
+                var begin = __ptr0__; var end = new IntPtr(__ptr0__.ToInt64() + Marshal.SizeOf(typeof(BlockInfo)) * __array__.Length);
                 IntPtr/*std::vector<easyar::BlockInfo>*/ __ptr__ = IntPtr.Zero;
                 easyar_ListOfBlockInfo__ctor(begin, end, out __ptr__);
                 return ar.Add(__ptr__, easyar_ListOfBlockInfo__dtor);

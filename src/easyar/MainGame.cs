@@ -33,7 +33,7 @@ namespace easyar {
             StartCoroutine(getJsonData());
         }
         void init() {
-            folder = Application.temporaryCachePath ;
+            folder = Application.temporaryCachePath + "/";
             easyARBehaviour = EasyAR_Setup.GetComponent<EasyARBehaviour>();
             // Tracking stays paused while targets are being registered; startHandler resumes it.
             easyARBehaviour.OnApplicationPause(true);
@@ -65,10 +65,12 @@ namespace easyar {
             if (webRequest.isHttpError || webRequest.isNetworkError)
             {
                 print(webRequest.error);
+                webRequest.Dispose();
                 // On failure no pictures load and the start button never gets a listener.
                 yield break;
             }
              jsonData = JsonMapper.ToObject(webRequest.downloadHandler.text);
+            webRequest.Dispose();
             Globle.jsonData = jsonData;
             saveImage();
         }
@@ -98,13 +100,23 @@ namespace easyar {
             // download, so each picture is handled in its own Invoke call rather than in one long
             // loop.
             float t = 0.02f;
-            if (!fileInfo.Exists)
+            // A picture that cannot be downloaded or opened is skipped, so the chain still reaches the start button.
+            try
             {
-                t = 0.1f;
-                WebClient webClient = new WebClient();
-                webClient.DownloadFile(CosSignature.Create(Globle.domain + url), fileName);
+                if (!fileInfo.Exists)
+                {
+                    t = 0.1f;
+                    using (WebClient webClient = new WebClient())
+                    {
+                        webClient.DownloadFile(CosSignature.Create(Globle.domain + url), fileName);
+                    }
+                }
+                createImageTarget();
             }
-           createImageTarget();
+            catch (System.Exception e)
+            {
+                print(e.Message);
+            }
             // Advanced only after createImageTarget, which reads the entry at the current index.
             imageIndex++;
 
@@ -143,6 +155,7 @@ namespace easyar {
             // Height over width: a 1024×768 picture gives 0.75, so the video quad keeps the
             // picture's shape.
             float quadScaleY = (float)texture2D.height / texture2D.width;
+            Destroy(texture2D);
             Transform video = imageTargetVideo.transform.Find("Quad");
             video.localScale = new Vector3(1, quadScaleY, 1);
             video.gameObject.GetComponent<UnityEngine.Video.VideoPlayer>().url = CosSignature.Create(Globle.domain + jsonData["images"][imageIndex]["video"].ToString());

@@ -91,17 +91,17 @@ namespace UnityEngine
             return default(T);
         }
 
-        /// <summary>Depth first over this object and its children, active objects only (as Unity does).</summary>
-        public T GetComponentInChildren<T>()
+        /// <summary>Depth first over this object and its children, active objects only unless includeInactive (as Unity does).</summary>
+        public T GetComponentInChildren<T>(bool includeInactive = false)
         {
-            if (!activeInHierarchy)
+            if (!includeInactive && !activeInHierarchy)
                 return default(T);
             T found = GetComponent<T>();
             if (found != null)
                 return found;
             foreach (GameObject child in children)
             {
-                found = child.GetComponentInChildren<T>();
+                found = child.GetComponentInChildren<T>(includeInactive);
                 if (found != null)
                     return found;
             }
@@ -125,7 +125,7 @@ namespace UnityEngine
         public Transform transform { get { return owner.transform; } }
         public override string name { get { return owner.name; } set { owner.name = value; } }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
-        public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
+        public T GetComponentInChildren<T>(bool includeInactive = false) { return owner.GetComponentInChildren<T>(includeInactive); }
     }
 
     public class Behaviour : Component

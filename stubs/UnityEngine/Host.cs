@@ -236,7 +236,9 @@ namespace UnityEngine
                     mb.destroyed = true;
                 return;
             }
-            GameObject go = (GameObject)obj;
+            GameObject go = obj as GameObject;
+            if (go == null)
+                return;
             if (go.parentObject != null)
                 go.parentObject.children.Remove(go);
             go.parentObject = null;

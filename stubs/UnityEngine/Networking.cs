@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         static readonly HttpClient client = new HttpClient();
         Task running;
@@ -23,6 +23,11 @@ namespace UnityEngine.Networking
         public static UnityWebRequest Get(string uri)
         {
             return new UnityWebRequest { url = uri };
+        }
+
+        /// <summary>Nothing native to release here: the shared HttpClient stays.</summary>
+        public void Dispose()
+        {
         }
 
         public UnityWebRequestAsyncOperation SendWebRequest()
