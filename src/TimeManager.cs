@@ -10,11 +10,11 @@ public class TimeManager : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Space))
 		{
-			GameObject temp = Instantiate(particleSystem);
-			temp.GetComponent<ParticleSystem>().Play();
+			GameObject effect = Instantiate(particleSystem);
+			effect.GetComponent<ParticleSystem>().Play();
 			// Removed one second after the preset's duration ends, e.g. duration 5 gives 6
 			// seconds.
-			Destroy(temp, particleSystem.GetComponent<ParticleSystem>().main.duration + 1);
+			Destroy(effect, particleSystem.GetComponent<ParticleSystem>().main.duration + 1);
 		}
     }
 

@@ -33,8 +33,7 @@ public class UserAgreement : MonoBehaviour
     void UserAgreementOpen()
     {
         // This toggles, so a second press on open hides the panel.
-        var setActive = !userAgreement.activeSelf;
-        userAgreement.SetActive(setActive);
+        userAgreement.SetActive(!userAgreement.activeSelf);
     }
 
     void Update()

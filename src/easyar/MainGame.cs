@@ -48,9 +48,9 @@ namespace easyar {
         void fullScreenHandler() {
             
             // Each press flips the video panel, and the URL is set only when it opens.
-            bool b = !rawImage.activeSelf;
-            rawImage.SetActive(b);
-            if (b)
+            bool open = !rawImage.activeSelf;
+            rawImage.SetActive(open);
+            if (open)
             {
                 rawImage.GetComponent<UnityEngine.Video.VideoPlayer>().url = CosSignature.Create(Globle.domain + jsonData["images"][Globle.videoIndex]["video"].ToString());
             }
@@ -89,8 +89,8 @@ namespace easyar {
             }
             string url = jsonData["images"][imageIndex]["image"].ToString();
             
-            string[] aa = url.Split('/');
-            string name = aa[aa.Length - 1];
+            string[] segments = url.Split('/');
+            string name = segments[segments.Length - 1];
             // The file name is stored back on the entry because createImageTarget rebuilds the
             // cached path from it.
             jsonData["images"][imageIndex]["name"] = name;
@@ -127,8 +127,7 @@ namespace easyar {
         void createImageTarget() {
             imageTargetVideo = Instantiate(Resources.Load("ImageTarget_video")) as GameObject;
             imageTargetVideo.transform.parent = GameObject.Find("ImageTarget").transform;
-            var trackObj = GameObject.Find("ImageTracker");
-            tracker = trackObj.GetComponent<ImageTrackerBehaviour>();
+            tracker = GameObject.Find("ImageTracker").GetComponent<ImageTrackerBehaviour>();
             imageTargetVideo.GetComponent<ImageTargetController>().ImageTracker = tracker;
             var targetConfigure = imageTargetVideo.GetComponent<ImageTargetController>();
             targetConfigure.Type = PathType.Absolute;
