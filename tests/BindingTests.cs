@@ -8,7 +8,7 @@ using Buffer = easyar.Buffer;
 
 namespace Tests
 {
-    // The EasyAR binding (jobs B1-B10) through its public classes, over the native stand-in libEasyAR.so.
+    // The EasyAR binding through its public classes, over the native stand-in libEasyAR.so.
     // One class: Log.setLogFunc is process-wide, so these tests must not run in parallel with each other.
     public class BindingTests
     {
@@ -34,7 +34,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B1_BufferPoolRunsOutAndDictionaryKeepsBuffers()
+        public void BufferPoolRunsOutAndDictionaryKeepsBuffers()
         {
             using var pool = new BufferPool(16, 2);
             Assert.Equal(16, pool.block_size());
@@ -60,7 +60,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B2_ImageKeepsItsBufferAndShape()
+        public void ImageKeepsItsBufferAndShape()
         {
             using var pool = new BufferPool(8, 1);
             using Buffer buffer = pool.tryAcquire().Value;
@@ -76,7 +76,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B3_CameraParametersMath()
+        public void CameraParametersMath()
         {
             using var cam = new CameraParameters(new Vec2I(100, 100), new Vec2F(50, 50), new Vec2F(50, 50), CameraDeviceType.Back, 90);
             using var front = CameraParameters.createWithDefaultIntrinsics(new Vec2I(640, 480), CameraDeviceType.Front, 270);
@@ -107,7 +107,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B4_ObjectTargetFromFileAndParameters()
+        public void ObjectTargetFromFileAndParameters()
         {
             List<ObjectTarget> all = ObjectTarget.setupAll(ObjPath, StorageType.Absolute);
             Assert.Equal(new[] { "left", "right" }, all.Select(t => t.name()));
@@ -144,7 +144,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B5_ObjectTrackerLoadsAndUnloadsTargets()
+        public void ObjectTrackerLoadsAndUnloadsTargets()
         {
             Assert.True(ObjectTracker.isAvailable());
             using ObjectTarget target = ObjectTarget.createFromObjectFile(ObjPath, StorageType.Absolute, "t", "", "", 1).Value;
@@ -169,7 +169,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B6_CADTargetPlacedByTransform()
+        public void CADTargetPlacedByTransform()
         {
             using (var pool = new BufferPool(36, 2))
             using (CADTarget target = CADTarget.createFromUnity(pool.tryAcquire().Value, pool.tryAcquire().Value, Translation(1, 2, 3), 1).Value)
@@ -189,7 +189,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B7_CADTrackerLoadsAndUnloadsTargets()
+        public void CADTrackerLoadsAndUnloadsTargets()
         {
             Assert.True(CADTracker.isAvailable());
             using CADTarget target = CADTarget.createFromObjectFile(ObjPath, StorageType.Absolute, "c", "", "", 1).Value;
@@ -214,7 +214,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B8_LogFuncReceivesLibraryErrors_MissingObjFileIsEmpty()
+        public void LogFuncReceivesLibraryErrors_MissingObjFileIsEmpty()
         {
             var messages = new List<string>();
             string missing = Path.Combine(Path.GetTempPath(), "binding-missing-" + Guid.NewGuid().ToString("N") + ".obj");
@@ -234,7 +234,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B9_WrappedBufferRunsDeleterWhenLastReferenceGoes()
+        public void WrappedBufferRunsDeleterWhenLastReferenceGoes()
         {
             int deleted = 0;
             Buffer wrapped = JniUtility.wrapByteArray(IntPtr.Zero, true, () => deleted++);
@@ -248,7 +248,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B10_CloneSharesAndUseAfterDisposeThrows()
+        public void CloneSharesAndUseAfterDisposeThrows()
         {
             var original = new ObjectTarget();
             ObjectTarget clone = original.Clone();
