@@ -703,6 +703,12 @@ void easyar_ObjectTarget_createFromParameters(ObjectTargetParameters *parameters
     optional(Return, parse_obj("ObjectTarget", b->data, (size_t)b->size, "", parameters->name, parameters->uid, parameters->meta, parameters->scale, NULL));
 }
 
+void easyar_CADTarget_updateTransform(Target *This, Matrix44F transform, float localScale)
+{
+    memcpy(This->transform, transform.data, sizeof This->transform);
+    This->local_scale = localScale;
+}
+
 void easyar_CADTarget_createFromUnity(Buffer *vertices, Buffer *faces, Matrix44F transform, float localScale, OptionalOfObject *Return)
 {
     if (vertices->size % 12 || faces->size % 12) {
@@ -716,15 +722,8 @@ void easyar_CADTarget_createFromUnity(Buffer *vertices, Buffer *faces, Matrix44F
         memcpy(&v, vertices->data + i * 12, sizeof v);
         target_add_vertex(t, v);
     }
-    memcpy(t->transform, transform.data, sizeof t->transform);
-    t->local_scale = localScale;
+    easyar_CADTarget_updateTransform(t, transform, localScale);
     optional(Return, t);
-}
-
-void easyar_CADTarget_updateTransform(Target *This, Matrix44F transform, float localScale)
-{
-    memcpy(This->transform, transform.data, sizeof This->transform);
-    This->local_scale = localScale;
 }
 
 void easyar_CADTarget_updateTrackConfig(Target *This, float threshContrast, float threshConsist, float threshQuality)
